@@ -8,7 +8,7 @@ namespace _5_ShowFormAndSleep
     {
         public static void Main()
         {
-            Form myform = new System.Windows.Forms.Form();
+            Form myform = new Form();
             myform.Show();
             Thread.Sleep(2500);
             myform.Text = "My First Form";
